@@ -38,7 +38,7 @@ static class Host
 
   static void Main(string[] args)
   {
-    new miretix.MyModName().Awake();
+    new miretix.CommandPause().Awake();
     foreach (var command in args)
     {
       if (command == "open") On.RoR2.UI.PickupPickerPanel.Awake(_ => Say("panel set up"), new Panel());

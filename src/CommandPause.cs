@@ -7,7 +7,7 @@ namespace miretix
 {
   [BepInDependency("com.bepis.r2api")]
   [BepInPlugin("com.miretix.CommandPause", "CommandPause", "1.0.0")]
-  public class MyModName : BaseUnityPlugin
+  public class CommandPause : BaseUnityPlugin
   {
     /// <summary>
     /// Hooks are registered once at plugin load; each one wraps the game method, so the original
